@@ -23,11 +23,8 @@ namespace Ghostscript.NET
 		{
 			get
 			{
-				foreach(string dir in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(System.IO.Path.PathSeparator))
-				{
-					if(dir.Length>0 && System.IO.File.Exists(System.IO.Path.Combine(dir,"gs"))) return System.IO.Path.Combine(dir,"gs");
-				}
-				return null;
+				return (Environment.GetEnvironmentVariable("PATH") ?? "").Split(System.IO.Path.PathSeparator)
+					.Where(dir => dir.Length>0).Select(dir => System.IO.Path.Combine(dir,"gs")).FirstOrDefault(System.IO.File.Exists);
 			}
 		}
 		public static bool IsGhostscriptInstalled { get { return Executable!=null; } }
