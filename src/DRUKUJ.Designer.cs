@@ -99,6 +99,7 @@ private System.ComponentModel.IContainer components = null;
 								System.Drawing.Printing.PrinterSettings.InstalledPrinters[i];
 				comboBoxPrinterList.Items.Add(PrinterList[i]);
             }
+			if(comboBoxPrinterList.Items.Count==0)return;
                 this.comboBoxPrinterList.SelectedIndex = 0;
 			
 			printDocument1.PrinterSettings.PrinterName =comboBoxPrinterList.SelectedItem.ToString();
@@ -108,6 +109,7 @@ private System.ComponentModel.IContainer components = null;
 		{
 			int i = 0;
                 comboBoxPaperList.Items.Clear();
+			if(comboBoxPrinterList.Items.Count==0)return;
 			
 			
 			PaperSizeList = new string[printDocument1.PrinterSettings.PaperSizes.Count];
@@ -151,8 +153,8 @@ private System.ComponentModel.IContainer components = null;
 		{
 			try
 			{
-				int w=e.MarginBounds.Width-e.MarginBounds.X;
-				int h=e.MarginBounds.Height-e.MarginBounds.Y;
+				int w=e.MarginBounds.Width;
+				int h=e.MarginBounds.Height;
 		
 				int tw = w;
 				int th = h;
@@ -298,6 +300,7 @@ private System.ComponentModel.IContainer components = null;
 			Application.DoEvents();
 			try
 			{
+				if(img!=null)img.Dispose();
 				img=new System.Drawing.Bitmap(1,1);
 				if (pdfPageNumber>0)
 				{
@@ -360,6 +363,7 @@ private System.ComponentModel.IContainer components = null;
 				System.Drawing.Bitmap img=new System.Drawing.Bitmap(bitmap.Width,bitmap.Height);
 				System.Drawing.Graphics grf=System.Drawing.Graphics.FromImage(img);
 				grf.DrawImage(bitmap,new System.Drawing.Rectangle(0, 0, img.Width, img.Height), 0, 0, img.Width, img.Height, System.Drawing.GraphicsUnit.Pixel,attributes);
+				grf.Dispose();attributes.Dispose();bitmap.Dispose();
 				return img;
 			}
 			return bitmap;
@@ -386,6 +390,7 @@ private System.ComponentModel.IContainer components = null;
 			System.Drawing.Bitmap sImg=new System.Drawing.Bitmap(sel.Width,sel.Height);
 			System.Drawing.Graphics grf=System.Drawing.Graphics.FromImage(sImg);
 			grf.DrawImage(img,new System.Drawing.Rectangle(0,0,sel.Width,sel.Height),sel,System.Drawing.GraphicsUnit.Pixel);
+			grf.Dispose();img.Dispose();
 			
 			return sImg;
 		}
@@ -582,7 +587,7 @@ private System.ComponentModel.IContainer components = null;
           // 
           // printDocument1
           // 
-          this.printDocument1.OriginAtMargins = true;
+          this.printDocument1.OriginAtMargins = false;
           this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
           // 
           // button2

@@ -18,7 +18,7 @@ public class DrukujTests
 	{
 		var f = new DRUKUJ(file, sel, preview, page);
 		f.Show();
-		for (int i = 0; i < 200 && C<ComboBox>(f, "comboBoxPaperList").Items.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(20); }
+		for (int i = 0; i < 200 && C<Label>(f, "labelDruk").Visible; i++) { Application.DoEvents(); Thread.Sleep(20); }
 		return f;
 	}
 
@@ -86,6 +86,21 @@ public class DrukujTests
 			Assert.False(C<Label>(f, "labelNoGhs").Visible);
 			Assert.True(Directory.Exists(Path.Combine(PROCKI.myPath, "TEMPS")));
 		}
+		// with no printer (CUPS out of reach for a new thread) the dialog still opens, with empty lists
+		Exception error = null;
+		int items = -1;
+		Environment.SetEnvironmentVariable("CUPS_SERVER", "/nonexistent.sock");
+		var thread = new Thread(() =>
+		{
+			try { using (var f = Open(Image())) items = C<ComboBox>(f, "comboBoxPrinterList").Items.Count + C<ComboBox>(f, "comboBoxPaperList").Items.Count; }
+			catch (Exception exc) { error = exc; }
+		});
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		thread.Join();
+		Environment.SetEnvironmentVariable("CUPS_SERVER", null);
+		Assert.Null(error);
+		Assert.Equal(0, items);
 	}
 
 	[Fact]
@@ -228,8 +243,8 @@ public class DrukujTests
 		{
 			Assert.Equal(new Point(20, 20), Ink(Print(f, false, false)).Location);
 			Rectangle ink = Ink(Print(f, false, true));
-			Assert.InRange(ink.X, 400, 600);
-			Assert.InRange(ink.Y, 500, 800);
+			// the middle of the 1100x1400 page
+			Assert.Equal(new Point(550, 700), new Point(ink.X + ink.Width / 2, ink.Y + ink.Height / 2));
 		}
 	}
 }
