@@ -164,11 +164,11 @@ private System.ComponentModel.IContainer components = null;
 				double sr =  sw/(sh*1.0);		
 				
 				int wr=tw;
-				int hr=(int)Convert.ToInt32(wr/sr);
+				int hr=Convert.ToInt32(wr/sr);
 				if(hr>th)
 				{
 					hr=th;
-					wr=(int)Convert.ToInt32(hr*sr);
+					wr=Convert.ToInt32(hr*sr);
 				}
 				if(wr>tw)wr=tw;
 				th=hr;tw=wr;
@@ -344,9 +344,9 @@ private System.ComponentModel.IContainer components = null;
 		{
 			if(!(brig.GAMMA==127 && brig.CONTRAST==127) || !(brig.BRIGHNESS==127))
 			{
-				float bright=(float)(brig.BRIGHNESS/127.0f)-1;
-				float contrast=(float)(brig.CONTRAST/127.0f);
-				float gamma=(float)(brig.GAMMA/127.0f);
+				float bright=brig.BRIGHNESS/127.0f-1;
+				float contrast=brig.CONTRAST/127.0f;
+				float gamma=brig.GAMMA/127.0f;
 			
 				float[][] colorMatrixElements = { 
 			      new float[] {contrast,  0,  0,  0, 0}, // red 
@@ -377,7 +377,7 @@ private System.ComponentModel.IContainer components = null;
 					selectionScaleSize.Width!=img.Width ||
 					selectionScaleSize.Height!=img.Height)
 				{
-					double mso =(1.0f*img.Width/selectionScaleSize.Width)*1.0f;
+					double mso =1.0f*img.Width/selectionScaleSize.Width;
 					sel = new Rectangle((int)((sel.X-1)* mso),(int) ((sel.Y-1)*mso) ,(int)((sel.Width+2)*mso),(int)((sel.Height+2)*mso));
 					
 				}
